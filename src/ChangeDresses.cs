@@ -101,11 +101,7 @@ public class ChangeDresses : MonoBehaviour
     int ShadesCount = 0;
     int UpperCount = 0;
     int LowerCount = 0;
-    /// <summary>
-    /// This starts at 2 while Start shows GirlShoes[0]. The first ChangeShoes press therefore lands
-    /// on index 3, or on 0 when GirlShoes has three or fewer entries, not on index 1.
-    /// </summary>
-    int ShoesCount = 2;
+    int ShoesCount = 0;
 
     /// <summary>
     /// Every piece is hidden first, then one default per category is shown. An empty category array
@@ -669,9 +665,7 @@ public class ChangeDresses : MonoBehaviour
         TweenPosition.Begin(RightPanel, 0.7f, new Vector3(26.7f, 0f, 0f));
         LowerCount++;
 
-        // The wrap is one short of the array, so cycling covers indices 0 to Length-2 only. With 4
-        // entries the order is 1, 2, 0, 1 and the last entry is never reached here.
-        if (LowerCount >= (GirlLower.Length) - 1)
+        if (LowerCount >= GirlLower.Length)
         {
             LowerCount = 0;
         }
