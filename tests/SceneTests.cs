@@ -128,10 +128,13 @@ public class ChangeDressesTests
     public void ModelThreeShadesAndTopLeaveSwatchesAndPanelOut()
     {
         Scene scene = Host.Load(1, 3);
-        scene.Click("Shades", "Top");
+        foreach (string press in new[] { "Shades", "Top" })
+        {
+            scene.Click(press);
+            Assert.Equal("swatches: 1=> 2=> 3=> 4=>", scene.Line("swatches"));
+            Assert.StartsWith("panel x=150", scene.Line("panel"));
+        }
         Assert.Equal("pieces: GirlUpper[0]=TopTextureA[1] GirlLower[0] GirlShoes[0] GirlHair[0] Girlhat[0] GirlShades[1] Girlheal[0]", scene.Line("pieces"));
-        Assert.Equal("swatches: 1=> 2=> 3=> 4=>", scene.Line("swatches"));
-        Assert.StartsWith("panel x=150", scene.Line("panel"));
     }
 
     [Fact]
