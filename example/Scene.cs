@@ -194,7 +194,8 @@ public class Scene
     /// </summary>
     static string Show(GameObject piece)
     {
-        IEnumerable<Renderer> renderers = piece.GetComponent<Renderer>() ? new[] { piece.GetComponent<Renderer>() } : piece.transform.Cast<Transform>().Select(t => t.renderer);
+        Renderer own = piece.GetComponent<Renderer>();
+        IEnumerable<Renderer> renderers = own ? new[] { own } : piece.transform.Cast<Transform>().Select(t => t.renderer);
         string textures = string.Join("/", renderers.Where(r => r.material.mainTexture != null).Select(r => r.material.mainTexture.name));
         return textures == "" ? piece.name : piece.name + "=" + textures;
     }

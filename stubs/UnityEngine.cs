@@ -115,22 +115,12 @@ namespace UnityEngine
 
         public Renderer renderer
         {
-            get { return GetComponent<Renderer>(); }
+            get { return gameObject.GetComponent<Renderer>(); }
         }
 
         public Animation animation
         {
-            get { return GetComponent<Animation>(); }
-        }
-
-        public T GetComponent<T>() where T : Component
-        {
-            return gameObject.GetComponent<T>();
-        }
-
-        public T GetComponentInChildren<T>() where T : Component
-        {
-            return gameObject.GetComponentInChildren<T>();
+            get { return gameObject.GetComponent<Animation>(); }
         }
     }
 
