@@ -64,6 +64,7 @@ public class Soundmanager : MonoBehaviour {
 	
 		public void PauseSoundGame()
 	{		
+		if(Audios.Length>PlayerPrefs.GetInt("GirlNumber"))
 		Audios[PlayerPrefs.GetInt("GirlNumber")].Pause();		
 	}
 }

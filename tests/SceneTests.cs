@@ -250,9 +250,11 @@ public class SoundmanagerTests
     }
 
     [Fact]
-    public void ModelOutOfRangeSkipsTheMusic()
+    public void ModelOutOfRangeSkipsTheMusicAndItsPause()
     {
-        Assert.Equal("sound playing: ", Host.Load(1, 6).Line("sound"));
+        Scene scene = Host.Load(1, 6);
+        scene.Click("PlayGemCollectSound", "PauseSoundGame");
+        Assert.Equal("sound playing: 1", scene.Line("sound"));
     }
 
     [Fact]
