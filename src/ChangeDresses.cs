@@ -561,7 +561,7 @@ public class ChangeDresses : MonoBehaviour
             {
                 UpperCount = 0;
             }
-            GirlUpper[0].gameObject.transform.renderer.material.mainTexture = TopTextureA[UpperCount];
+            GirlUpper[0].transform.renderer.material.mainTexture = TopTextureA[UpperCount];
 
         }
         else

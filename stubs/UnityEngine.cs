@@ -29,11 +29,6 @@ namespace UnityEngine
             transform = AddComponent<Transform>();
         }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public bool activeSelf { get; private set; } = true;
 
         public void SetActive(bool value)
